@@ -1,0 +1,58 @@
+namespace PimUpdater {
+    using System.CodeDom.Compiler;
+    using System.ComponentModel;
+    using System.Diagnostics;
+    using System.Globalization;
+    using System.IO;
+    using System.IO.Compression;
+    using System.Net.NetworkInformation;
+    using System.Net.Sockets;
+    using System.Resources;
+    using System.Runtime.CompilerServices;
+    using System.Windows.Forms;
+
+    /// <summary>
+    /// Tool-generated class. Hand edits are lost when the resource file is regenerated.
+    /// </summary>
+    [DebuggerNonUserCode, GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
+    public class UpdaterResources
+    {
+        private static ResourceManager resourceMan;
+        private static CultureInfo resourceCulture;
+
+        internal UpdaterResources()
+        {
+        }
+
+        [EditorBrowsable(EditorBrowsableState.Advanced)]
+        public static ResourceManager ResourceManager
+        {
+            get
+            {
+                // Built on the first read and reused afterwards. The base name and assembly are
+                // resolved only once.
+                if (resourceMan == null)
+                {
+                    resourceMan = ResourceManagerFactory.Create(ZipPayloadReader.GetText(31609), CultureResolver.Resolve(AssemblyResolver.Resolve(AssemblyProvider.Get())));
+                }
+                return resourceMan;
+            }
+        }
+
+        /// <summary>
+        /// Null until a caller sets it. It is stored as given.
+        /// </summary>
+        [EditorBrowsable(EditorBrowsableState.Advanced)]
+        public static CultureInfo Culture
+        {
+            get
+            {
+                return resourceCulture;
+            }
+            set
+            {
+                resourceCulture = value;
+            }
+        }
+    }
+}
