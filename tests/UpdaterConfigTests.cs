@@ -1,5 +1,4 @@
 namespace PimUpdater.Tests {
-    using System.Linq;
     using Xunit;
 
     public class UpdaterConfigTests
