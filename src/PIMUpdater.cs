@@ -68,14 +68,14 @@ namespace PimUpdater {
         private static readonly byte keyByte;
         static PayloadDecoder()
         {
-            inputBuffer = EmptyStreamProvider.Value;
-            outputBuffer = EmptyStreamProvider.Value;
+            inputBuffer = new MemoryStream();
+            outputBuffer = new MemoryStream();
             // These hold int.MaxValue and int.MinValue.
             maxValue = 0x7fffffff;
             minValue = -2147483648;
-            inputBuffer = MemoryStreamFactory.Create(0);
-            outputBuffer = MemoryStreamFactory.Create(0);
-            syncRoot = SyncObjectFactory.Create();
+            inputBuffer = new MemoryStream(0);
+            outputBuffer = new MemoryStream(0);
+            syncRoot = new object();
         }
         public PayloadDecoder()
         {

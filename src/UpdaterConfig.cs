@@ -128,10 +128,10 @@ namespace PimUpdater {
                 26209, 26230, 26265, 26286, 26321, 26342, 26377, 26398,
                 26433, 26454, 26489, 26510, 26545, 26566, 2210, 26601
             };
-            Dictionary<string, string> translations = DictionaryFactory.Create();
+            Dictionary<string, string> translations = new Dictionary<string, string>();
             for (int i = 0; i < translationTextIds.Length; i += 2)
             {
-                DictionaryAppender.Append(translations, ZipPayloadReader.GetText(translationTextIds[i]), ZipPayloadReader.GetText(translationTextIds[i + 1]));
+                translations.Add(ZipPayloadReader.GetText(translationTextIds[i]), ZipPayloadReader.GetText(translationTextIds[i + 1]));
             }
             TextTranslations = translations;
             // The same id as ExecutableName, so both fields start with identical text.

@@ -33,7 +33,7 @@ namespace PimUpdater {
                 // resolved only once.
                 if (resourceMan == null)
                 {
-                    resourceMan = ResourceManagerFactory.Create(ZipPayloadReader.GetText(31609), CultureResolver.Resolve(AssemblyResolver.Resolve(AssemblyProvider.Get())));
+                    resourceMan = new ResourceManager(ZipPayloadReader.GetText(31609), typeof(UpdaterResources).Assembly);
                 }
                 return resourceMan;
             }
