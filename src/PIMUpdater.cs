@@ -70,9 +70,8 @@ namespace PimUpdater {
         {
             inputBuffer = new MemoryStream();
             outputBuffer = new MemoryStream();
-            // These hold int.MaxValue and int.MinValue.
-            maxValue = 0x7fffffff;
-            minValue = -2147483648;
+            maxValue = int.MaxValue;
+            minValue = int.MinValue;
             inputBuffer = new MemoryStream(0);
             outputBuffer = new MemoryStream(0);
             syncRoot = new object();
