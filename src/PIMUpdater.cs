@@ -1,13 +1,8 @@
 namespace PimUpdater {
     using System;
     using System.IO;
-    using System.IO.Compression;
-    using System.Net.NetworkInformation;
-    using System.Net.Sockets;
     using System.Reflection;
-    using System.Runtime.CompilerServices;
     using System.Text;
-    using System.Windows.Forms;
 
     internal partial class ZipPayloadLoader
     {

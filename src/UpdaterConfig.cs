@@ -1,14 +1,7 @@
 namespace PimUpdater {
     using System;
     using System.Collections.Generic;
-    using System.IO;
-    using System.IO.Compression;
-    using System.Linq;
-    using System.Net.NetworkInformation;
-    using System.Net.Sockets;
     using System.Reflection;
-    using System.Runtime.CompilerServices;
-    using System.Windows.Forms;
 
     /// <summary>
     /// Process-wide settings for reaching the device and for finding the bundled packages. All

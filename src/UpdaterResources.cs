@@ -3,13 +3,7 @@ namespace PimUpdater {
     using System.ComponentModel;
     using System.Diagnostics;
     using System.Globalization;
-    using System.IO;
-    using System.IO.Compression;
-    using System.Net.NetworkInformation;
-    using System.Net.Sockets;
     using System.Resources;
-    using System.Runtime.CompilerServices;
-    using System.Windows.Forms;
 
     /// <summary>
     /// Tool-generated class. Hand edits are lost when the resource file is regenerated.
